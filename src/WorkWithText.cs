@@ -40,16 +40,16 @@ namespace calculator_repari
         }
 
         /// <summary>
-        /// Despite the name, every occurrence of the character is removed, not only the last one.
+        /// Removes the last occurrence of the character; a text without it comes back unchanged.
         /// </summary>
         public static string RemoveLastChar(string text, char charToRemove)
         {
-            return text.Replace(charToRemove.ToString(), "");
+            int index = text.LastIndexOf(charToRemove);
+            return index < 0 ? text : text.Remove(index, 1);
         }
 
         /// <summary>
-        /// Only acts when the character appears at index zero, yet Replace then removes every
-        /// occurrence, so "010" becomes "1".
+        /// Only acts when the character appears at index zero.
         /// </summary>
         public static string RemoveFirstChar(string text, char charToRemove)
         {
@@ -58,7 +58,7 @@ namespace calculator_repari
             foreach (Match match in matches)
             {
                 if (match.Index == 0)
-                    return text.Replace(match.Value, "");
+                    return text.Remove(match.Index, match.Length);
             }
             return text;
         }

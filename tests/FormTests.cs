@@ -56,7 +56,7 @@ namespace calculator_repari.Tests
         [InlineData("9+C2=", "2")]
         [InlineData("±5", "-5")]
         [InlineData("5±±", "5")]
-        [InlineData("12←", "1")]
+        [InlineData("121←", "12")]
         public void ClearSignAndBack(string keys, string display) => Assert.Equal(display, Press(keys));
 
         [Theory]
