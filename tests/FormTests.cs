@@ -27,7 +27,7 @@ namespace calculator_repari.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                     {
-                        boxTexts.Add(label1.Text);
+                        boxTexts?.Add(label1.Text);
                         box.Close();
                     }
                 };
