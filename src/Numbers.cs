@@ -5,22 +5,22 @@ namespace calculator_repari
     /// </summary>
     class Numbers
     {
-        private double x;
+        private double number;
         private double result = 0;
 
-        public void SaveNumber(double a)
+        public void SaveNumber(double value)
         {
-            x = a;
+            number = value;
         }
 
-        public double LoadNumber() { return x; }
-        public void ClearNumber() { x = 0; }
+        public double LoadNumber() { return number; }
+        public void ClearNumber() { number = 0; }
 
 
         public void ClearResult() { result = 0; }
-        public void SaveResult(double a)
+        public void SaveResult(double value)
         {
-            result = a;
+            result = value;
         }
 
         /// <summary>
